@@ -1,7 +1,6 @@
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using System.Data.OracleClient;
 
 using BriteLio.Data.Expressions;
 

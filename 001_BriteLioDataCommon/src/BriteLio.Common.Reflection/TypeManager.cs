@@ -1,0 +1,42 @@
+using System;
+using System.Data;
+
+namespace BriteLio.Common.Reflection
+{
+	public static class TypeManager
+	{
+		/// <summary>
+		/// The DbType of a "System.Int32"-style type name or of a DbType name.
+		/// </summary>
+		public static DbType GetWellKnownDbType(string dataType)
+		{
+			DbType dbType;
+			if (Enum.TryParse<DbType>(dataType, out dbType))
+				return dbType;
+			switch (dataType)
+			{
+				case "System.String": return DbType.String;
+				case "System.Char": return DbType.StringFixedLength;
+				case "System.Boolean": return DbType.Boolean;
+				case "System.Byte": return DbType.Byte;
+				case "System.SByte": return DbType.SByte;
+				case "System.Int16": return DbType.Int16;
+				case "System.Int32": return DbType.Int32;
+				case "System.Int64": return DbType.Int64;
+				case "System.UInt16": return DbType.UInt16;
+				case "System.UInt32": return DbType.UInt32;
+				case "System.UInt64": return DbType.UInt64;
+				case "System.Single": return DbType.Single;
+				case "System.Double": return DbType.Double;
+				case "System.Decimal": return DbType.Decimal;
+				case "System.DateTime": return DbType.DateTime;
+				case "System.DateTimeOffset": return DbType.DateTimeOffset;
+				case "System.TimeSpan": return DbType.Time;
+				case "System.Guid": return DbType.Guid;
+				case "System.Byte[]": return DbType.Binary;
+				case "System.Object": return DbType.Object;
+				default: throw new ArgumentException(string.Format("'{0}' is not a known data type.", dataType), "dataType");
+			}
+		}
+	}
+}
