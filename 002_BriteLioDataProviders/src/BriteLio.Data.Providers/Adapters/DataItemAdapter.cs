@@ -2,15 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using BriteLio.Collections;
 using BriteLio.Data;
 using BriteLio.Data.Common;
 using BriteLio.Data.Common.Builders;
 using BriteLio.Data.Common.Builders.Expressions;
-using BriteLio.Data.Common.Descriptions;
 using BriteLio.Data.Common.Factories;
 using BriteLio.Data.Common.Managers;
-using BriteLio.Data.Common.Providers;
 using BriteLio.Data.Expressions;
 using System.Data.Common;
 

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 
 using BriteLio.Data.Common;
 using BriteLio.Data.Common.Builders;
@@ -766,7 +767,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator()
         {
-            return (IEnumerable<T>)adapter.GetEnumerator();
+            return adapter.GetEnumerator().Cast<T>();
         }
 
         /// <summary>
@@ -776,7 +777,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames);
+            return adapter.GetEnumerator(columnNames).Cast<T>();
         }
 
         /// <summary>
@@ -786,7 +787,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(CommonCommand conditionCommand)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(conditionCommand);
+            return adapter.GetEnumerator(conditionCommand).Cast<T>();
         }
 
         /// <summary>
@@ -797,7 +798,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames, CommonCommand conditionCommand)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames, conditionCommand);
+            return adapter.GetEnumerator(columnNames, conditionCommand).Cast<T>();
         }
 
         /// <summary>
@@ -808,7 +809,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(int startRecord, int maxRecords)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(startRecord, maxRecords);
+            return adapter.GetEnumerator(startRecord, maxRecords).Cast<T>();
         }
 
         /// <summary>
@@ -820,7 +821,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames, int startRecord, int maxRecords)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames, startRecord, maxRecords);
+            return adapter.GetEnumerator(columnNames, startRecord, maxRecords).Cast<T>();
         }
 
         /// <summary>
@@ -832,7 +833,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(CommonCommand conditionCommand, int startRecord, int maxRecords)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(conditionCommand, startRecord, maxRecords);
+            return adapter.GetEnumerator(conditionCommand, startRecord, maxRecords).Cast<T>();
         }
 
         /// <summary>
@@ -845,7 +846,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames, CommonCommand conditionCommand, int startRecord, int maxRecords)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames, conditionCommand, startRecord, maxRecords);
+            return adapter.GetEnumerator(columnNames, conditionCommand, startRecord, maxRecords).Cast<T>();
         }
 
         /// <summary>
@@ -951,7 +952,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(transactionID);
+            return adapter.GetEnumerator(transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -962,7 +963,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames, transactionID);
+            return adapter.GetEnumerator(columnNames, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -973,7 +974,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(CommonCommand conditionCommand, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(conditionCommand, transactionID);
+            return adapter.GetEnumerator(conditionCommand, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -985,7 +986,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames, CommonCommand conditionCommand, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames, conditionCommand, transactionID);
+            return adapter.GetEnumerator(columnNames, conditionCommand, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -997,7 +998,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(int startRecord, int maxRecords, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(startRecord, maxRecords, transactionID);
+            return adapter.GetEnumerator(startRecord, maxRecords, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -1010,7 +1011,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames, int startRecord, int maxRecords, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames, startRecord, maxRecords, transactionID);
+            return adapter.GetEnumerator(columnNames, startRecord, maxRecords, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -1023,7 +1024,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(CommonCommand conditionCommand, int startRecord, int maxRecords, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(conditionCommand, startRecord, maxRecords, transactionID);
+            return adapter.GetEnumerator(conditionCommand, startRecord, maxRecords, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -1037,7 +1038,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames, CommonCommand conditionCommand, int startRecord, int maxRecords, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames, conditionCommand, startRecord, maxRecords, transactionID);
+            return adapter.GetEnumerator(columnNames, conditionCommand, startRecord, maxRecords, transactionID).Cast<T>();
         }
 
         #endregion
@@ -1226,7 +1227,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ConditionExpression conditionExpression)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(conditionExpression);
+            return adapter.GetEnumerator(conditionExpression).Cast<T>();
         }
 
         /// <summary>
@@ -1237,7 +1238,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames, ConditionExpression conditionExpression)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames, conditionExpression);
+            return adapter.GetEnumerator(columnNames, conditionExpression).Cast<T>();
         }
 
         /// <summary>
@@ -1249,7 +1250,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ConditionExpression conditionExpression, int startRecord, int maxRecords)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(conditionExpression, startRecord, maxRecords);
+            return adapter.GetEnumerator(conditionExpression, startRecord, maxRecords).Cast<T>();
         }
 
         /// <summary>
@@ -1262,7 +1263,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames, ConditionExpression conditionExpression, int startRecord, int maxRecords)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames, conditionExpression, startRecord, maxRecords);
+            return adapter.GetEnumerator(columnNames, conditionExpression, startRecord, maxRecords).Cast<T>();
         }
 
         /// <summary>
@@ -1384,7 +1385,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ColumnExpression[] columnExpressions)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnExpressions);
+            return adapter.GetEnumerator(columnExpressions).Cast<T>();
         }
 
         /// <summary>
@@ -1396,7 +1397,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ColumnExpression[] columnExpressions, int startRecord, int maxRecords)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnExpressions, startRecord, maxRecords);
+            return adapter.GetEnumerator(columnExpressions, startRecord, maxRecords).Cast<T>();
         }
 
         /// <summary>
@@ -1477,7 +1478,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ColumnExpression[] columnExpressions, ConditionExpression conditionExpression)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnExpressions, conditionExpression);
+            return adapter.GetEnumerator(columnExpressions, conditionExpression).Cast<T>();
         }
 
         /// <summary>
@@ -1490,7 +1491,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ColumnExpression[] columnExpressions, ConditionExpression conditionExpression, int startRecord, int maxRecords)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnExpressions, conditionExpression, startRecord, maxRecords);
+            return adapter.GetEnumerator(columnExpressions, conditionExpression, startRecord, maxRecords).Cast<T>();
         }
 
         /// <summary>
@@ -1692,7 +1693,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ConditionExpression conditionExpression, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(conditionExpression, transactionID);
+            return adapter.GetEnumerator(conditionExpression, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -1704,7 +1705,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames, ConditionExpression conditionExpression, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames, conditionExpression, transactionID);
+            return adapter.GetEnumerator(columnNames, conditionExpression, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -1717,7 +1718,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ConditionExpression conditionExpression, int startRecord, int maxRecords, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(conditionExpression, startRecord, maxRecords, transactionID);
+            return adapter.GetEnumerator(conditionExpression, startRecord, maxRecords, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -1731,7 +1732,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(string[] columnNames, ConditionExpression conditionExpression, int startRecord, int maxRecords, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnNames, conditionExpression, startRecord, maxRecords, transactionID);
+            return adapter.GetEnumerator(columnNames, conditionExpression, startRecord, maxRecords, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -1864,7 +1865,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ColumnExpression[] columnExpressions, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnExpressions, transactionID);
+            return adapter.GetEnumerator(columnExpressions, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -1877,7 +1878,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ColumnExpression[] columnExpressions, int startRecord, int maxRecords, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnExpressions, startRecord, maxRecords, transactionID);
+            return adapter.GetEnumerator(columnExpressions, startRecord, maxRecords, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -1965,7 +1966,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ColumnExpression[] columnExpressions, ConditionExpression conditionExpression, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnExpressions, conditionExpression, transactionID);
+            return adapter.GetEnumerator(columnExpressions, conditionExpression, transactionID).Cast<T>();
         }
 
         /// <summary>
@@ -1979,7 +1980,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
         /// <returns>Immediate execution sequence of result set.</returns>
         public virtual IEnumerable<T> GetEnumerator(ColumnExpression[] columnExpressions, ConditionExpression conditionExpression, int startRecord, int maxRecords, string transactionID)
         {
-            return (IEnumerable<T>)adapter.GetEnumerator(columnExpressions, conditionExpression, startRecord, maxRecords, transactionID);
+            return adapter.GetEnumerator(columnExpressions, conditionExpression, startRecord, maxRecords, transactionID).Cast<T>();
         }
 
         #endregion
