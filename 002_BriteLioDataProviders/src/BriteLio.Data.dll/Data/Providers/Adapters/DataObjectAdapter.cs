@@ -2709,6 +2709,8 @@ namespace BriteLio.Data.Providers.Adapters
          public void BuildMappingInfo(DataTableMapping dataTableMapping, out List<string> columnNames, out IObjectAccessor objectAccess, out Dictionary<string, DataConverter> propertyConverters, out Dictionary<string, string> sourceNames, out Dictionary<string, DbType> dbTypes)
         {
             objectAccess = this.GetObjectAccessor(dataObjectType, CommandBuilder.CommonCommandBuilder.DataTableDefinition.Columns);
+            if (objectAccess == null)
+                throw new ObjectAccessorException(string.Format("Can't get ObjectAccessor for type [{0}].", dataObjectType));
             columnNames = new List<string>();
             propertyConverters = new Dictionary<string, DataConverter>();
             sourceNames = new Dictionary<string, string>();
@@ -2730,6 +2732,8 @@ namespace BriteLio.Data.Providers.Adapters
          private void BuildMappingInfo(DataTableMapping dataTableMapping, string[] columnNames, out IObjectAccessor objectAccess, out Dictionary<string, DataConverter> propertyConverters, out Dictionary<string, string> sourceNames, out Dictionary<string, DbType> dbTypes)
         {
             objectAccess = this.GetObjectAccessor(dataObjectType, CommandBuilder.CommonCommandBuilder.DataTableDefinition.Columns);
+            if (objectAccess == null)
+                throw new ObjectAccessorException(string.Format("Can't get ObjectAccessor for type [{0}].", dataObjectType));
             propertyConverters = new Dictionary<string, DataConverter>();
             sourceNames = new Dictionary<string, string>();
             dbTypes = new Dictionary<string, DbType>();
@@ -2748,7 +2752,7 @@ namespace BriteLio.Data.Providers.Adapters
         private int Update(object dataObject, DataTableMapping dataTableMapping, IDbCommand command)
         {
             Type type = dataObject.GetType();
-            int paramCount = dataTableMapping.ColumnMappings.Count;
+            int paramCount = dataTableMapping.ColumnMappings.Count - (dataTableMapping.ColumnMappings.IndexOfDataSetColumn(CommandBuilder.CommonCommandBuilder.GetAutoIncrementColumn()) >= 0 ? 1 : 0);
             int index = 0;
 
             if (UseDynamicProxy)
