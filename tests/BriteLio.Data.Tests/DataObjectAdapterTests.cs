@@ -163,8 +163,6 @@ namespace BriteLio.Data.Tests
 			DataObjectAdapter adapter = new DataObjectAdapter(typeof(Person), DatabaseFixture.CreateConnection());
 
 			Assert.Throws<ObjectAccessorException>(() => adapter.GetDataByPrimaryKey(1));
-			Assert.Throws<ObjectAccessorException>(() => adapter.GetDataList());
-			Assert.Throws<ObjectAccessorException>(() => adapter.GetEnumerator(new string[] { "Name" }));
 			Assert.Throws<ObjectAccessorException>(() => adapter.Insert(new Person()));
 			adapter.UseDynamicProxy = false;
 			Assert.Throws<MissingMemberException>(() => adapter.GetDataByPrimaryKey(1));

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Globalization;
 
+using BriteLio.Common.Reflection;
+
 namespace BriteLio.Data.Common.Managers
 {
 	/// <summary>
@@ -40,10 +42,7 @@ namespace BriteLio.Data.Common.Managers
 				return DBNull.Value;
 			if (value is Enum)
 				value = Convert.ChangeType(value, Enum.GetUnderlyingType(value.GetType()), CultureInfo.InvariantCulture);
-			Type type = GetDataType(dbType);
-			if (type == null)
-				return value;
-			return ChangeType(value, type);
+			return ChangeType(value, TypeManager.GetWellKnownType(dbType));
 		}
 
 		private static object ChangeType(object value, Type type)
@@ -68,42 +67,6 @@ namespace BriteLio.Data.Common.Managers
 			if (type == typeof(string))
 				return Convert.ToString(value, CultureInfo.InvariantCulture);
 			return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
-		}
-
-		/// <summary>
-		/// The CLR type a parameter of the DbType takes, or null to pass values as they are.
-		/// </summary>
-		private static Type GetDataType(DbType dbType)
-		{
-			switch (dbType)
-			{
-				case DbType.String:
-				case DbType.StringFixedLength:
-				case DbType.AnsiString:
-				case DbType.AnsiStringFixedLength:
-					return typeof(string);
-				case DbType.Boolean: return typeof(bool);
-				case DbType.Byte: return typeof(byte);
-				case DbType.SByte: return typeof(sbyte);
-				case DbType.Int16: return typeof(short);
-				case DbType.Int32: return typeof(int);
-				case DbType.Int64: return typeof(long);
-				case DbType.UInt16: return typeof(ushort);
-				case DbType.UInt32: return typeof(uint);
-				case DbType.UInt64: return typeof(ulong);
-				case DbType.Single: return typeof(float);
-				case DbType.Double: return typeof(double);
-				case DbType.Decimal:
-				case DbType.Currency:
-				case DbType.VarNumeric:
-					return typeof(decimal);
-				case DbType.Date:
-				case DbType.DateTime:
-				case DbType.DateTime2:
-					return typeof(DateTime);
-				case DbType.Guid: return typeof(Guid);
-				default: return null;
-			}
 		}
 	}
 }

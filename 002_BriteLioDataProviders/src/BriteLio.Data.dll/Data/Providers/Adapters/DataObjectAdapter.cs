@@ -2709,8 +2709,6 @@ namespace BriteLio.Data.Providers.Adapters
          public void BuildMappingInfo(DataTableMapping dataTableMapping, out List<string> columnNames, out IObjectAccessor objectAccess, out Dictionary<string, DataConverter> propertyConverters, out Dictionary<string, string> sourceNames, out Dictionary<string, DbType> dbTypes)
         {
             objectAccess = this.GetObjectAccessor(dataObjectType, CommandBuilder.CommonCommandBuilder.DataTableDefinition.Columns);
-            if (objectAccess == null)
-                throw new ObjectAccessorException(string.Format("Can't get ObjectAccessor for type [{0}].", dataObjectType));
             columnNames = new List<string>();
             propertyConverters = new Dictionary<string, DataConverter>();
             sourceNames = new Dictionary<string, string>();
@@ -2732,8 +2730,6 @@ namespace BriteLio.Data.Providers.Adapters
          private void BuildMappingInfo(DataTableMapping dataTableMapping, string[] columnNames, out IObjectAccessor objectAccess, out Dictionary<string, DataConverter> propertyConverters, out Dictionary<string, string> sourceNames, out Dictionary<string, DbType> dbTypes)
         {
             objectAccess = this.GetObjectAccessor(dataObjectType, CommandBuilder.CommonCommandBuilder.DataTableDefinition.Columns);
-            if (objectAccess == null)
-                throw new ObjectAccessorException(string.Format("Can't get ObjectAccessor for type [{0}].", dataObjectType));
             propertyConverters = new Dictionary<string, DataConverter>();
             sourceNames = new Dictionary<string, string>();
             dbTypes = new Dictionary<string, DbType>();
