@@ -34,6 +34,12 @@ namespace BriteLio.Data.Common.Builders
 			this.commonCommandBuilder = new CommonCommandBuilder(type, definitionName);
 		}
 
+		public CommandBuilder(IDbConnection connection, DatabaseType databaseType, string providerName, CommonCommandBuilder commonCommandBuilder)
+		{
+			this.connection = connection;
+			this.commonCommandBuilder = commonCommandBuilder;
+		}
+
 		/// <summary>
 		/// A command on the connection with the text and, in order, the parameters of a CommonCommand.
 		/// </summary>

@@ -141,6 +141,15 @@ namespace BriteLio.Data.Providers.Adapters
 			_providerName = providerName;
 		}
 
+		/// <summary>
+		/// An adapter for one table of a DataSet definition, with its command builder.
+		/// </summary>
+		public DataTableAdapter(CommandBuilder commandBuilder, TransactionManager transactionManager, DatabaseType databaseType, string providerName, ILogManager logManager)
+			: this((Type)null, transactionManager, databaseType, providerName, logManager)
+		{
+			this.commandBuilder = commandBuilder;
+		}
+
 		public virtual CommandBuilder CreateCommandBuilder()
 		{
 			if (definitionName != null)
@@ -311,7 +320,7 @@ namespace BriteLio.Data.Providers.Adapters
 			return dataAdapter.Fill(startRecord, maxRecords, dataTable);
 		}
 
-		protected virtual int Fill(DataTable dataTable, string[] columnNames, CommonCommand conditionCommand, int startRecord, int maxRecords, IDbTransaction transaction)
+		protected internal virtual int Fill(DataTable dataTable, string[] columnNames, CommonCommand conditionCommand, int startRecord, int maxRecords, IDbTransaction transaction)
 		{
 			DataTableMapping dataTableMapping;
 			IDbCommand command;
@@ -339,7 +348,7 @@ namespace BriteLio.Data.Providers.Adapters
 			return Fill(dataTable, command, dataTableMapping, 0, 0, transaction);
 		}
 
-		protected virtual int FillView(DataTable dataTable, string[] columnNames, CommonCommand conditionCommand, int startRecord, int maxRecords, IDbTransaction transaction)
+		protected internal virtual int FillView(DataTable dataTable, string[] columnNames, CommonCommand conditionCommand, int startRecord, int maxRecords, IDbTransaction transaction)
 		{
 			DataTableMapping dataTableMapping;
 			CommonCommand selectCommand = columnNames == null ? CommandBuilder.CommonCommandBuilder.GetViewSelectCommand(conditionCommand, out dataTableMapping) : CommandBuilder.CommonCommandBuilder.GetViewSelectCommand(columnNames, conditionCommand, out dataTableMapping);
@@ -524,7 +533,7 @@ namespace BriteLio.Data.Providers.Adapters
 
 		#region core: saving changed rows
 
-		protected virtual int Update(DataRow[] dataRows, string[] columnNames, bool checkConcurrency, UpdateBehavior updateBehavior, IDbTransaction transaction)
+		protected internal virtual int Update(DataRow[] dataRows, string[] columnNames, bool checkConcurrency, UpdateBehavior updateBehavior, IDbTransaction transaction)
 		{
 			DataTableMapping dataTableMapping = columnNames == null ? DefaultDataTableMapping : CommandBuilder.CommonCommandBuilder.GetDataTableMapping(columnNames);
 			IDbCommand insertCommand = CommandBuilder.GetInsertCommand(dataTableMapping, true);
