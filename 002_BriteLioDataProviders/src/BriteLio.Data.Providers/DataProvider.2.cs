@@ -4,10 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using System.Data.OracleClient;
-using BriteLio.Reflection;
 using BriteLio.Data.Common;
-using BriteLio.Data.Tasks;
 using BriteLio.Data.Expressions;
 
 namespace BriteLio.Data.Providers

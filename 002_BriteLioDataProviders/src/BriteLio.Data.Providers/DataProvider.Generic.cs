@@ -7,7 +7,6 @@ namespace BriteLio.Data.Providers
 
 	using BriteLio.Data;
 	using BriteLio.Data.Common;
-	using BriteLio.Data.Schema;
 
 	partial class DataProvider : IDataProvider, IGenericDataProvider
 	{

@@ -4,13 +4,8 @@ using System.Data;
 using System.Data.OleDb;
 using System.Xml.Serialization;
 
-using BriteLio.Xml.Serialization;
 using BriteLio.Data;
 using BriteLio.Data.Common;
-using BriteLio.Data.Configuration;
-using BriteLio.Data.Conditions;
-using BriteLio.Data.SQL;
-using BriteLio.Reflection;
 
 namespace BriteLio.Data.Providers
 {

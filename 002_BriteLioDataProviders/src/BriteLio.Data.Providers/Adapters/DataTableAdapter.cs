@@ -384,7 +384,7 @@ namespace BriteLio.Data.Providers.Adapters
 
 		protected virtual DataTable ExecuteDataTable(CommonCommand selectCommand, int startRecord, int maxRecords, IDbTransaction transaction)
 		{
-			DataTable dataTable = new DataTable(DefaultDataTableMapping.DataSetTable);
+			DataTable dataTable = dataTableType != null && dataTableType.IsSubclassOf(typeof(DataTable)) ? CreateDataTable() : new DataTable(DefaultDataTableMapping.DataSetTable);
 			FillDataTable(dataTable, selectCommand, startRecord, maxRecords, transaction);
 			return dataTable;
 		}
