@@ -16,8 +16,13 @@ namespace BriteLio.Data.Tests
 		private readonly DataProvider provider = new DataProvider(TransactionManagerFactory.CreateTransactionManager(DatabaseFixture.CreateConnection()), new LogManager(), DatabaseType.Unknown, "Npgsql");
 		private static readonly ConditionExpression Adults = new ConditionExpression("Age", ">=", 18);
 
-		/// <summary>Ann 30, Bob 17, Cid 45, Dan 12 (ids 1-4).</summary>
 		public DataProviderTests()
+		{
+			Seed();
+		}
+
+		/// <summary>Ann 30, Bob 17, Cid 45, Dan 12 (ids 1-4), salaries 1000 + age.</summary>
+		internal static void Seed()
 		{
 			DatabaseFixture.Execute("TRUNCATE people RESTART IDENTITY; INSERT INTO people (full_name, age, salary, active, kind) VALUES "
 				+ "('Ann', 30, 1030, true, 1), ('Bob', 17, 1017, true, 1), ('Cid', 45, 1045, true, 1), ('Dan', 12, 1012, true, 1)");

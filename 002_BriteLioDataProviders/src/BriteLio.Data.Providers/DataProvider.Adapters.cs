@@ -4,6 +4,7 @@ using System.Data;
 
 using BriteLio.Data.Common;
 using BriteLio.Data.Providers.Adapters;
+using BriteLio.Data.Providers.Adapters.Generic;
 
 namespace BriteLio.Data.Providers
 {
@@ -13,6 +14,7 @@ namespace BriteLio.Data.Providers
 		private Dictionary<Type, IDataSetAdapter> dataSetAdapters = new Dictionary<Type, IDataSetAdapter>();
 		private Dictionary<Type, IDataItemAdapter> dataItemAdapters = new Dictionary<Type, IDataItemAdapter>();
 		private Dictionary<Type, IDataObjectAdapter> dataObjectAdapters = new Dictionary<Type, IDataObjectAdapter>();
+		private Dictionary<Type, object> genericDataObjectAdapters = new Dictionary<Type, object>();
 
 		public DataProvider(TransactionManager transactionManager, LogManager logManager, DatabaseType databaseType, string providerName)
 			: base(transactionManager, logManager, databaseType, providerName)
@@ -63,6 +65,17 @@ namespace BriteLio.Data.Providers
 				dataObjectAdapters.Add(type, adapter);
 			}
 			return adapter;
+		}
+
+		public DataObjectAdapter<T> GetDataObjectAdapter<T>()
+		{
+			object adapter;
+			if (!genericDataObjectAdapters.TryGetValue(typeof(T), out adapter))
+			{
+				adapter = new DataObjectAdapter<T>((DataObjectAdapter)GetDataObjectAdapter(typeof(T)));
+				genericDataObjectAdapters.Add(typeof(T), adapter);
+			}
+			return (DataObjectAdapter<T>)adapter;
 		}
 
 		#endregion

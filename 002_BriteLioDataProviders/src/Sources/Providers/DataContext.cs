@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Globalization;
 
 using BriteLio.Data.Common;
-using BriteLio.Data.Common.Dom;
 using BriteLio.Data.Common.Factories;
 using BriteLio.Data.Expressions;
 using BriteLio.Data.Providers.Adapters;

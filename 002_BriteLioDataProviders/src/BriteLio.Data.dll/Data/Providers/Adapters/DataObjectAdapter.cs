@@ -2542,7 +2542,7 @@ namespace BriteLio.Data.Providers.Adapters
             return this.FillDataObjectList(dataReader, dataObjectList, columnNames, objectAccess, propertyConverters, sourceNames, dbTypes);
         }
 
-        private int FillDataObjectList(IDataReader dataReader, IList dataObjectList, IList columnNames, IObjectAccessor objectAccess, Dictionary<string, DataConverter> propertyConverters, Dictionary<string, string> sourceNames, Dictionary<string, DbType> dbTypes)
+        public int FillDataObjectList(IDataReader dataReader, IList dataObjectList, IList columnNames, IObjectAccessor objectAccess, Dictionary<string, DataConverter> propertyConverters, Dictionary<string, string> sourceNames, Dictionary<string, DbType> dbTypes)
         {
             int totalRecords = 0;
             try
@@ -2579,6 +2579,17 @@ namespace BriteLio.Data.Providers.Adapters
                     dataReader.Close();
                 }
             }
+        }
+
+        public int FillDataObjectList(IDataReader dataReader, IList dataObjectList, IList columnNames, IObjectAccessor objectAccess, Dictionary<string, DataConverter> propertyConverters, Dictionary<string, string> sourceNames, Dictionary<string, DbType> dbTypes, int startRecord, int maxRecords)
+        {
+            int fetchRecords = 0;
+            foreach (object dataObject in GetEnumerator(dataReader, columnNames, objectAccess, propertyConverters, sourceNames, dbTypes, startRecord, maxRecords))
+            {
+                dataObjectList.Add(dataObject);
+                fetchRecords++;
+            }
+            return fetchRecords;
         }
 
         private int FillDataObjectList(IDbCommand command, IList dataObjectList, IList columnNames, IObjectAccessor objectAccess, Dictionary<string, DataConverter> propertyConverters, Dictionary<string, string> sourceNames, Dictionary<string, DbType> dbTypes, int startRecord, int maxRecords)
@@ -2635,7 +2646,7 @@ namespace BriteLio.Data.Providers.Adapters
             return GetEnumerator(dataReader, columnNames, objectAccess, propertyConverters, sourceNames, dbTypes);
         }
 
-        private IEnumerable GetEnumerator(IDataReader dataReader, IList columnNames, IObjectAccessor objectAccess, Dictionary<string, DataConverter> propertyConverters, Dictionary<string, string> sourceNames, Dictionary<string, DbType> dbTypes)
+        public IEnumerable GetEnumerator(IDataReader dataReader, IList columnNames, IObjectAccessor objectAccess, Dictionary<string, DataConverter> propertyConverters, Dictionary<string, string> sourceNames, Dictionary<string, DbType> dbTypes)
         {
             try
             {
@@ -2667,6 +2678,35 @@ namespace BriteLio.Data.Providers.Adapters
                 {
                     dataReader.Close();
                 }
+            }
+        }
+
+        public IEnumerable GetEnumerator(IDataReader dataReader, IList columnNames, IObjectAccessor objectAccess, Dictionary<string, DataConverter> propertyConverters, Dictionary<string, string> sourceNames, Dictionary<string, DbType> dbTypes, int startRecord, int maxRecords)
+        {
+            try
+            {
+                int totalRecords = 0;
+                while (totalRecords < startRecord && dataReader.Read())
+                {
+                    totalRecords++;
+                }
+                int fetchRecords = 0;
+                if (maxRecords > 0)
+                {
+                    foreach (object dataObject in GetEnumerator(dataReader, columnNames, objectAccess, propertyConverters, sourceNames, dbTypes))
+                    {
+                        yield return dataObject;
+                        fetchRecords++;
+                        if (fetchRecords >= maxRecords)
+                        {
+                            break;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                dataReader.Close();
             }
         }
 
