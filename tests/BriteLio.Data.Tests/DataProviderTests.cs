@@ -113,6 +113,20 @@ namespace BriteLio.Data.Tests
 		}
 
 		[Fact]
+		public void LoadsSavesAndDeletesDataSetsByRelation()
+		{
+			DatabaseFixture.Execute("TRUNCATE orders, order_lines RESTART IDENTITY; INSERT INTO orders (customer) VALUES ('Acme'), ('Zeta'); "
+				+ "INSERT INTO order_lines (order_id, product, quantity) VALUES (1, 'Bolt', 5), (2, 'Gear', 1)");
+			OrderDataSet acme = provider.GetDataByRelation<OrderDataSet>("Order", new object[] { 1 }, null, false);
+			Assert.Equal("Bolt", acme.Tables["OrderLine"].Rows.Cast<DataRow>().Single()["Product"]);
+			acme.Tables["OrderLine"].Rows.Add(null, 1, "Nut", 2);
+			Assert.Equal(1, provider.Update(acme));
+			Assert.Equal(3, provider.GetDataSet(typeof(OrderDataSet)).Tables["OrderLine"].Rows.Count);
+			Assert.Equal(2, provider.DeleteByRelationByPrimaryKey(typeof(OrderDataSet), new TableExpression("Order"), 2));
+			Assert.Equal(1L, DatabaseFixture.Count("orders"));
+		}
+
+		[Fact]
 		public void RunsRawCommands()
 		{
 			Assert.Equal(2, provider.ExecuteDataTableNonQueryCommand<PersonTable>(DataItemAdapterTests.Condition("UPDATE .[Person] SET [Kind] = 2 WHERE [Age] < @age", "@age", DbType.Int32, 18)));
