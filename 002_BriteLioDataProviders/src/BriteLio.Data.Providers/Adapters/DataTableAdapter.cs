@@ -287,12 +287,16 @@ namespace BriteLio.Data.Providers.Adapters
 			return dataRows;
 		}
 
-		protected void SetTransaction(IDbCommand command, IDbTransaction transaction)
+		/// <summary>
+		/// Joins the command to the transaction, if any, and writes it to the log.
+		/// </summary>
+		protected void PrepareCommand(IDbCommand command, IDbTransaction transaction)
 		{
-			if (command != null && transaction != null)
+			if (transaction != null)
 			{
 				command.Transaction = transaction;
 			}
+			WriteLog(command);
 		}
 
 		protected virtual DbDataAdapter CreateDataAdapter(DataTableMapping dataTableMapping, DataTable dataTable)
@@ -313,8 +317,7 @@ namespace BriteLio.Data.Providers.Adapters
 
 		protected int Fill(DataTable dataTable, IDbCommand command, DataTableMapping dataTableMapping, int startRecord, int maxRecords, IDbTransaction transaction)
 		{
-			SetTransaction(command, transaction);
-			WriteLog(command);
+			PrepareCommand(command, transaction);
 			DbDataAdapter dataAdapter = CreateDataAdapter(dataTableMapping, dataTable);
 			dataAdapter.SelectCommand = (DbCommand)command;
 			return dataAdapter.Fill(startRecord, maxRecords, dataTable);
@@ -396,8 +399,7 @@ namespace BriteLio.Data.Providers.Adapters
 		protected IDbCommand CreateCommand(CommonCommand commonCommand, IDbTransaction transaction)
 		{
 			IDbCommand command = CommandBuilder.CreateCommand(commonCommand);
-			SetTransaction(command, transaction);
-			WriteLog(command);
+			PrepareCommand(command, transaction);
 			return command;
 		}
 
@@ -465,8 +467,7 @@ namespace BriteLio.Data.Providers.Adapters
 		{
 			IDbCommand command = CommandBuilder.GetInsertCommand(GetDataTableMapping(values), false);
 			SetValues(command, values, null);
-			SetTransaction(command, transaction);
-			WriteLog(command);
+			PrepareCommand(command, transaction);
 			return Database.ExecuteNonQueryCommand(command);
 		}
 
@@ -474,8 +475,7 @@ namespace BriteLio.Data.Providers.Adapters
 		{
 			IDbCommand command = CommandBuilder.GetUpdateCommand(GetDataTableMapping(values), false, false);
 			SetValues(command, values, primaryKeys == null ? GetPrimaryKeys(values) : primaryKeys);
-			SetTransaction(command, transaction);
-			WriteLog(command);
+			PrepareCommand(command, transaction);
 			return Database.ExecuteNonQueryCommand(command);
 		}
 
@@ -515,8 +515,7 @@ namespace BriteLio.Data.Providers.Adapters
 		{
 			IDbCommand command = CommandBuilder.GetDeleteCommand(DefaultDataTableMapping, false);
 			SetValues(command, null, primaryKeys);
-			SetTransaction(command, transaction);
-			WriteLog(command);
+			PrepareCommand(command, transaction);
 			return Database.ExecuteNonQueryCommand(command);
 		}
 
@@ -524,8 +523,7 @@ namespace BriteLio.Data.Providers.Adapters
 		{
 			IDbCommand command = CommandBuilder.GetExistsCommand(DefaultDataTableMapping);
 			SetValues(command, null, primaryKeys);
-			SetTransaction(command, transaction);
-			WriteLog(command);
+			PrepareCommand(command, transaction);
 			return Convert.ToInt32(Database.ExecuteScalarCommand(command)) > 0;
 		}
 
@@ -576,8 +574,7 @@ namespace BriteLio.Data.Providers.Adapters
 			{
 				if (command != null)
 				{
-					SetTransaction(command, transaction);
-					WriteLog(command);
+					PrepareCommand(command, transaction);
 				}
 			}
 			dataAdapter.InsertCommand = (DbCommand)insertCommand;
