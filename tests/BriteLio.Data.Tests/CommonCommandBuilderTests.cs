@@ -44,8 +44,9 @@ namespace BriteLio.Data.Tests
 				Describe(builder.GetUpdateCommand(nameAndAge, false, false)));
 
 			string concurrency = Describe(builder.GetUpdateCommand(nameAndAge, false, true));
-			Assert.StartsWith("UPDATE people SET full_name = @p1, age = @p2 WHERE (person_id = @p3) AND (full_name = @p4) AND ((@p5 = 1 AND age IS NULL) OR (age = @p6)) AND ", concurrency);
+			Assert.StartsWith("UPDATE people SET full_name = @p1, age = @p2 WHERE (person_id = @p3) AND (full_name = @p4) AND ((@p5 = 1 AND age IS NULL) OR (age = @p6)) | ", concurrency);
 			Assert.Contains("@p5:Int32:Age:Original:null, @p6:Int32:Age:Original", concurrency);
+			Assert.Equal("DELETE FROM people WHERE (person_id = @p1) | @p1:Int32:Id:Original", Describe(builder.GetDeleteCommand(builder.GetDataTableMapping(new string[] { "Id" }), true)));
 
 			Assert.Equal("DELETE FROM people WHERE person_id = @p1 | @p1:Int32:Id:Original", Describe(builder.GetDeleteCommand(all, false)));
 			Assert.Equal("SELECT COUNT(*) FROM people | ", Describe(builder.GetDataCountCommand()));

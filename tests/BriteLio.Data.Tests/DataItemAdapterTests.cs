@@ -86,6 +86,17 @@ namespace BriteLio.Data.Tests
 		}
 
 		[Fact]
+		public void ItemsOfANamedDefinitionCarryItsColumns()
+		{
+			Seed();
+			DataItemAdapter adapter = new DataItemAdapter(typeof(PersonObject), "Brief", DatabaseFixture.CreateConnection());
+			DataItem item = adapter.GetDataByPrimaryKey(2);
+			Assert.Equal(new string[] { "Id", "Name" }, item.ColumnNames);
+			Assert.Equal("Bob", item["Name"]);
+			Assert.Equal(4, adapter.GetDataList().Count);
+		}
+
+		[Fact]
 		public void ChangesItems()
 		{
 			DataItemAdapter<Person> adapter = Seed();

@@ -105,6 +105,23 @@ namespace BriteLio.Data.Tests
 		}
 
 		[Fact]
+		public void LoadsAndDeletesTheChildRowsOfOneParent()
+		{
+			DataSet lines = adapter.GetData(new string[] { "OrderLine" });
+			Assert.Equal(3, lines.Tables["OrderLine"].Rows.Count);
+			Assert.Empty(lines.Tables["Order"].Rows);
+			Assert.Equal(2, adapter.DeleteByRelation("OrderLine", DataItemAdapterTests.Condition("WHERE [OrderId] = @o", "@o", DbType.Int32, 1)));
+			Assert.Equal(new string[] { "Gear" }, Column(adapter.GetData().Tables["OrderLine"], "Product"));
+			Assert.Equal(2L, DatabaseFixture.Count("orders"));
+		}
+
+		[Fact]
+		public void MapsTheTokensOfARawCommandByTheTableItNames()
+		{
+			Assert.Equal("Gear", adapter.ExecuteScalarCommand(DataItemAdapterTests.Condition("SELECT [Product] FROM .[OrderLine] WHERE [Id] = @id", "@id", DbType.Int32, 3)));
+		}
+
+		[Fact]
 		public void RunsRawCommandsAndRollsBackUnderATransactionID()
 		{
 			Assert.Equal(3L, adapter.ExecuteScalarCommand(DataItemAdapterTests.Condition("SELECT COUNT(*) FROM order_lines WHERE [Quantity] > @q", "@q", DbType.Int32, 0)));

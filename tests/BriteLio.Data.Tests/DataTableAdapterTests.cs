@@ -186,6 +186,31 @@ namespace BriteLio.Data.Tests
 		}
 
 		[Fact]
+		public void SavesAColumnSubsetWithTheConcurrencyCheck()
+		{
+			string[] columns = new string[] { "Id", "Age" };
+			DataTable table = adapter.GetData(columns);
+			table.Rows.Find(1)["Age"] = 31;
+			Assert.Equal(1, adapter.Update(table, columns, true));
+			Assert.Equal(31, DatabaseFixture.Scalar("SELECT age FROM people WHERE person_id = 1"));
+
+			table.Rows.Find(2)["Age"] = 18;
+			DatabaseFixture.Execute("UPDATE people SET age = 19 WHERE person_id = 2");
+			Assert.Throws<DBConcurrencyException>(() => adapter.Update(table, columns, true));
+		}
+
+		[Fact]
+		public void ReadsSomeColumnsOfAnIncludeDefinition()
+		{
+			DataTableAdapter included = new DataTableAdapter(typeof(Person), "Aged", DatabaseFixture.CreateConnection());
+			System.Data.Common.DataTableMapping mapping;
+			Assert.Equal("SELECT age, person_id FROM people", included.CommandBuilder.CommonCommandBuilder.GetSelectCommand(new string[] { "Id", "Age" }, out mapping).CommandText);
+			DataTable table = included.GetData(new string[] { "Id", "Age" }, DataItemAdapterTests.Condition("WHERE [Age] = @age", "@age", DbType.Int32, 45));
+			Assert.Equal(new object[] { 45, 3 }, new object[] { table.Rows[0]["Age"], table.Rows[0]["Id"] });
+			Assert.False(table.Columns.Contains("Kind"));
+		}
+
+		[Fact]
 		public void SavesWithTheCallersOwnCommands()
 		{
 			DataTable table = adapter.GetData();

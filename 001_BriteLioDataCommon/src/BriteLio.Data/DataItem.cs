@@ -61,18 +61,26 @@ namespace BriteLio.Data
 
 		protected DataItem()
 		{
-			Bind(GetType());
+			Bind(GetType(), null);
 		}
 
 		public DataItem(Type dataItemType)
 		{
-			Bind(dataItemType);
+			Bind(dataItemType, null);
 		}
 
-		private void Bind(Type type)
+		/// <summary>
+		/// A record bound to the named definition of a type.
+		/// </summary>
+		public DataItem(Type dataItemType, string definitionName)
+		{
+			Bind(dataItemType, definitionName);
+		}
+
+		private void Bind(Type type, string definitionName)
 		{
 			this.dataItemType = type;
-			this.definition = new CommonCommandBuilder(type).DataTableDefinition;
+			this.definition = (definitionName == null ? new CommonCommandBuilder(type) : new CommonCommandBuilder(type, definitionName)).DataTableDefinition;
 			this.columnNames = new string[definition.Columns.Count];
 			definition.Columns.Keys.CopyTo(this.columnNames, 0);
 			this.values = new Dictionary<string, object>();

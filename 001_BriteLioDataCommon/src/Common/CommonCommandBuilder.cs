@@ -872,7 +872,7 @@ namespace BriteLio.Data.Common.Builders
 		{
 			int parameterNo = 1;
 			CommonCommand commonCommand = GetDeleteCommand();
-			CommonCommand conditionCommand = this.BuildConditionCommand(this.DefaultDataTableMapping, checkConcurrency, ref parameterNo);
+			CommonCommand conditionCommand = this.BuildConditionCommand(checkConcurrency ? dataTableMapping : this.DefaultDataTableMapping, checkConcurrency, ref parameterNo);
 			return AppendConditionCommand(commonCommand, conditionCommand);
 		}
 
@@ -1080,7 +1080,7 @@ namespace BriteLio.Data.Common.Builders
 		{
 			int parameterNo = 1;
 			CommonCommand commonCommand = GetUpdateCommand(dataTableMapping, updateAutoIncrementValue, ref parameterNo);
-			CommonCommand conditionCommand = this.BuildConditionCommand(this.DefaultDataTableMapping, checkConcurrency, ref parameterNo);
+			CommonCommand conditionCommand = this.BuildConditionCommand(checkConcurrency ? dataTableMapping : this.DefaultDataTableMapping, checkConcurrency, ref parameterNo);
 			return AppendConditionCommand(commonCommand, conditionCommand);
 		}
 
@@ -1551,7 +1551,33 @@ namespace BriteLio.Data.Common.Builders
 
 		public virtual string BuildIncludeDefinitionSelectCommandText(string[] columnNames, out DataTableMapping dataTableMapping)
 		{
-			throw new Exception("The method or operation is not implemented.");
+			string fromCommandText = BuildIncludeDefinitionFromCommandText(this.xmlElement, out dataTableMapping);
+			StringBuilder selectCommandTextStringBuilder = new StringBuilder();
+			selectCommandTextStringBuilder.Append("SELECT ");
+			List<XmlElement> xmlElements = new List<XmlElement>();
+			xmlElements.Add(this.xmlElement);
+			if (!HasSourceName(this.xmlElement))
+				xmlElements.Add(GetIncludeXmlElement(this.definitionType, this.xmlElement));
+			foreach (XmlElement columnsXmlElement in xmlElements)
+			{
+				foreach (XmlNode childNode in columnsXmlElement)
+				{
+					XmlElement childXmlElement = childNode as XmlElement;
+					if (childXmlElement != null && childXmlElement.Name == "DataColumn")
+					{
+						string columnName = childXmlElement.Attributes["ColumnName"].Value.Trim();
+						if (ContainsValue(columnNames, columnName))
+						{
+							AppendColumnCommandText(columnName, childXmlElement, ref selectCommandTextStringBuilder, ref dataTableMapping);
+							selectCommandTextStringBuilder.Append(", ");
+						}
+					}
+				}
+			}
+			RemoveEnd(ref selectCommandTextStringBuilder, 2);
+			selectCommandTextStringBuilder.Append(fromCommandText);
+			AppendAddtionCommandText(this.xmlElement, ref selectCommandTextStringBuilder);
+			return selectCommandTextStringBuilder.ToString();
 		}
 
 		private Dictionary<string, DbType> GenerateDbTypes(DataTableDefinition dataTableDefinition)

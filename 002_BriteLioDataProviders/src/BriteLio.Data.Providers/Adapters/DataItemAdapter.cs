@@ -235,7 +235,7 @@ namespace BriteLio.Data.Providers.Adapters
 			}
 			else
 			{
-				return new DataItem(dataItemType);
+				return new DataItem(dataItemType, definitionName);
 			}
 		}
 		

@@ -130,7 +130,9 @@ namespace BriteLio.Data.Providers.Adapters
 
 		public virtual DataSet CreateDataSet()
 		{
-			return Activator.CreateInstance(dataSetType) as DataSet;
+			DataSet dataSet = Activator.CreateInstance(dataSetType) as DataSet;
+			dataSet.EnforceConstraints = false;
+			return dataSet;
 		}
 
 		/// <summary>
@@ -330,13 +332,19 @@ namespace BriteLio.Data.Providers.Adapters
 		}
 
 		/// <summary>
-		/// A command with the [ColumnName] and .[TableName] tokens of every defined table mapped to source names.
+		/// A command with the [ColumnName] and .[TableName] tokens of every defined table mapped to source names,
+		/// first by the tables the command names, then by the others.
 		/// </summary>
 		protected CommonCommand GetMappingCommand(CommonCommand commonCommand)
 		{
-			foreach (string tableName in CommandBuilder.TableNames)
+			string commandText = commonCommand.CommandText;
+			foreach (bool named in new bool[] { true, false })
 			{
-				commonCommand = CommandBuilder.GetTableCommandBuilder(tableName).GetMappingCommand(commonCommand);
+				foreach (string tableName in CommandBuilder.TableNames)
+				{
+					if (commandText.Contains(string.Format(".[{0}]", tableName)) == named)
+						commonCommand = CommandBuilder.GetTableCommandBuilder(tableName).GetMappingCommand(commonCommand);
+				}
 			}
 			return commonCommand;
 		}
