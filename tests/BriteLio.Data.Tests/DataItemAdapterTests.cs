@@ -61,6 +61,11 @@ namespace BriteLio.Data.Tests
 			Assert.Equal(new DateTime(2000, 1, 2), bob["BirthDate"]);
 			Assert.Equal(true, bob["Active"]);
 			Assert.Equal(new object[] { 2 }, bob.PrimaryKeys);
+			DataItemAdapter plain = new DataItemAdapter(typeof(Person), DatabaseFixture.CreateConnection());
+			Person filled = new Person();
+			Assert.Equal(1, plain.Fill(filled, new object[] { 2 }));
+			Assert.Equal("Bob", filled["Name"]);
+			Assert.Equal(0, plain.Fill(new Person(), new object[] { 99 }));
 
 			Person subset = adapter.GetData(new object[] { 3 }, new string[] { "Id", "Name" });
 			Assert.Equal("Cid", subset["Name"]);
@@ -78,7 +83,6 @@ namespace BriteLio.Data.Tests
 			Assert.Equal(new string[] { "Ann" }, adapter.GetEnumerator(condition).Select(p => (string)p["Name"]));
 			Assert.Empty(adapter.GetDataList(new ConditionExpression("Age", true)));
 
-			DataItemAdapter plain = new DataItemAdapter(typeof(Person), DatabaseFixture.CreateConnection());
 			IList list = plain.GetDataList(Condition("WHERE [Age] > @age", "@age", DbType.Int32, 23));
 			Assert.IsType<List<Person>>(list);
 			Assert.Equal(3, list.Count);

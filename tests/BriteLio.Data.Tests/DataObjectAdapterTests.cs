@@ -67,6 +67,12 @@ namespace BriteLio.Data.Tests
 			known.Id = 4;
 			Assert.Same(known, adapter.GetData(known));
 			Assert.Equal("Dan", known.Name);
+			PersonObject filled = new PersonObject();
+			Assert.Equal(1, adapter.Fill(filled, new object[] { 2 }));
+			Assert.Equal(1, adapter.Fill(filled, new object[] { 3 }, new string[] { "Id", "Name" }));
+			Assert.Equal("3|Cid|24|1024|2000-01-02|True|Staff", filled.ToString());
+			Assert.Equal(0, adapter.Fill(new PersonObject(), new object[] { 99 }));
+			Assert.Equal(0, adapter.Fill(new PersonObject(), new object[] { 99 }, new string[] { "Id", "Name" }));
 
 			Assert.Equal("Dan", ((PersonObject)adapter.GetDataByCondition(DataItemAdapterTests.Condition("WHERE [Name] = @name", "@name", DbType.String, "Dan"))).Name);
 			Assert.Equal("3|Cid||0|0001-01-01|False|0", adapter.GetDataByCondition(new string[] { "Id", "Name" }, new ConditionExpression("Age", ">=", 25)).ToString());

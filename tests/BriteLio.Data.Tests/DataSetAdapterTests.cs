@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Threading.Tasks;
 using BriteLio.Data.Common;
 using BriteLio.Data.Expressions;
 using BriteLio.Data.Providers.Adapters;
@@ -102,6 +103,17 @@ namespace BriteLio.Data.Tests
 			Assert.Equal(3, adapter.DeleteByRelationByPrimaryKey(Order, 1));
 			Assert.Equal(2, adapter.DeleteByRelation("Order", DataItemAdapterTests.Condition("WHERE [Customer] = @c", "@c", DbType.String, "Zeta")));
 			Assert.Equal(0L, DatabaseFixture.Count("orders") + DatabaseFixture.Count("order_lines"));
+		}
+
+		[Fact]
+		public void RelationsInACycleLoadAndDeleteWithoutHanging()
+		{
+			DataSetAdapter cyclic = new DataSetAdapter(typeof(CyclicOrderDataSet), DatabaseFixture.CreateConnection());
+			Task<DataSet> all = Task.Run(() => cyclic.GetData());
+			Assert.True(all.Wait(10000));
+			Assert.Equal(3, all.Result.Tables["OrderLine"].Rows.Count);
+			Assert.Equal(3, cyclic.DeleteByRelation("Order", new object[] { 1 }));
+			Assert.Equal(1L, DatabaseFixture.Count("order_lines"));
 		}
 
 		[Fact]

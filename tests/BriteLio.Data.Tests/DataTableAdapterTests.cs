@@ -208,6 +208,7 @@ namespace BriteLio.Data.Tests
 			DataTable table = included.GetData(new string[] { "Id", "Age" }, DataItemAdapterTests.Condition("WHERE [Age] = @age", "@age", DbType.Int32, 45));
 			Assert.Equal(new object[] { 45, 3 }, new object[] { table.Rows[0]["Age"], table.Rows[0]["Id"] });
 			Assert.False(table.Columns.Contains("Kind"));
+			Assert.Equal(2, included.GetViewDataCount(new ConditionExpression("Age", ">", 20)));
 		}
 
 		[Fact]

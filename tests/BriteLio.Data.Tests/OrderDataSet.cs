@@ -26,6 +26,15 @@ namespace BriteLio.Data.Tests
 		}
 	}
 
+	/// <summary>OrderDataSet with a second relation, from the lines back to the orders, that closes a cycle.</summary>
+	public class CyclicOrderDataSet : OrderDataSet
+	{
+		public CyclicOrderDataSet()
+		{
+			Relations.Add("OrderLine_Order", new DataColumn[] { Tables["OrderLine"].Columns["Id"] }, new DataColumn[] { Tables["Order"].Columns["Id"] }, false);
+		}
+	}
+
 	public class OrderTable : DataTable
 	{
 		public OrderTable() : base("Order")

@@ -86,7 +86,8 @@ namespace BriteLio.Data.Common
 
 		public int ExecuteNonQueryCommand(CommonCommand commonCommand)
 		{
-			return ExecuteNonQueryCommand(CreateCommand(commonCommand));
+			using (IDbCommand command = CreateCommand(commonCommand))
+				return ExecuteNonQueryCommand(command);
 		}
 
 		public IDataReader ExecuteReaderCommand(CommonCommand commonCommand)
@@ -96,7 +97,8 @@ namespace BriteLio.Data.Common
 
 		public object ExecuteScalarCommand(CommonCommand commonCommand)
 		{
-			return ExecuteScalarCommand(CreateCommand(commonCommand));
+			using (IDbCommand command = CreateCommand(commonCommand))
+				return ExecuteScalarCommand(command);
 		}
 	}
 }

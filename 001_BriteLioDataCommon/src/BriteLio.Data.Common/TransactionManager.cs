@@ -57,7 +57,20 @@ namespace BriteLio.Data.Common
 				connection.Open();
 				openedConnection = true;
 			}
-			IDbTransaction transaction = connection.BeginTransaction(isolationLevel);
+			IDbTransaction transaction;
+			try
+			{
+				transaction = connection.BeginTransaction(isolationLevel);
+			}
+			catch
+			{
+				if (openedConnection && transactionIDs.Count == 0)
+				{
+					connection.Close();
+					openedConnection = false;
+				}
+				throw;
+			}
 			string transactionID = Guid.NewGuid().ToString();
 			transactions.Add(transactionID, transaction);
 			transactionIDs.Add(transactionID);

@@ -67,7 +67,7 @@ namespace BriteLio.Data.Common.Builders
 			get
 			{
 				if (dataViewDefinition == null)
-					dataViewDefinition = GenerateDataViewDefinition(null, xmlElement);
+					dataViewDefinition = GenerateDataViewDefinition(this.definitionType, xmlElement);
 				return dataViewDefinition;
 			}
 		}
@@ -673,7 +673,8 @@ namespace BriteLio.Data.Common.Builders
 				commandTextStringBuilder.AppendFormat("{0} = {1}", dataColumnDefinition.SourceName, parameterName);
 				commandTextStringBuilder.Append(" AND ");
 			}
-			RemoveEnd(ref commandTextStringBuilder, 5);
+			if (primaryKeyNames.Length > 0)
+				RemoveEnd(ref commandTextStringBuilder, 5);
 		}
 
 		public virtual void BuildCheckConcurrencyConditionCommand(DataTableMapping dataTableMapping, CommonCommand commonCommand, ref StringBuilder commandTextStringBuilder, ref int parameterNo)

@@ -349,11 +349,13 @@ namespace BriteLio.Data.Providers.Adapters
 				command.Transaction = transaction;
 			}
 			WriteLog(command);
+			int recordCount = 0;
 			IDataReader dataReader = Database.ExecuteReaderCommand(command);
 			try
 			{
 				if (dataReader.Read())
 				{
+					recordCount = 1;
 					foreach (string columnName in columnNames)
 					{
 						DataColumnDefinition dataColumnDefinition = CommandBuilder.CommonCommandBuilder.DataTableDefinition.Columns[columnName];
@@ -370,7 +372,7 @@ namespace BriteLio.Data.Providers.Adapters
 					dataReader.Close();
 				}
 			}
-			return dataReader.RecordsAffected;
+			return recordCount;
 		}
 		
 		protected virtual int Fill(DataItem dataItem, object[] primaryKeys, string[] columnNames, IDbTransaction transaction)

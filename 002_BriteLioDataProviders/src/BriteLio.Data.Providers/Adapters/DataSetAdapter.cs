@@ -45,6 +45,7 @@ namespace BriteLio.Data.Providers.Adapters
 		}
 
 		private Dictionary<string, DataTableAdapter> dataTableAdapters = new Dictionary<string, DataTableAdapter>();
+		private List<string> relationPathTableNames = new List<string>();
 
 		public DataSetAdapter(Type dataSetType)
 		{
@@ -193,7 +194,8 @@ namespace BriteLio.Data.Providers.Adapters
 		}
 
 		/// <summary>
-		/// The defined tables, each after the tables it is a child of.
+		/// The defined tables, each after the tables it is a child of; where relations form a cycle, the first
+		/// remaining table of the cycle goes first.
 		/// </summary>
 		protected string[] GetParentFirstTableNames(string[] tableNames)
 		{
@@ -201,6 +203,7 @@ namespace BriteLio.Data.Providers.Adapters
 			List<string> remaining = new List<string>(tableNames == null ? CommandBuilder.TableNames : tableNames);
 			while (remaining.Count > 0)
 			{
+				int remainingCount = remaining.Count;
 				foreach (string tableName in remaining)
 				{
 					bool parentsPlaced = true;
@@ -216,6 +219,11 @@ namespace BriteLio.Data.Providers.Adapters
 						remaining.Remove(tableName);
 						break;
 					}
+				}
+				if (remaining.Count == remainingCount)
+				{
+					ordered.Add(remaining[0]);
+					remaining.RemoveAt(0);
 				}
 			}
 			return ordered.ToArray();
@@ -262,7 +270,8 @@ namespace BriteLio.Data.Providers.Adapters
 		}
 
 		/// <summary>
-		/// Loads the rows of a table by keys or by condition and, following the relations, their child rows.
+		/// Loads the rows of a table by keys or by condition and, following the relations, their child rows
+		/// (never back into a table on the way there).
 		/// </summary>
 		protected virtual int FillByRelation(DataSet dataSet, string tableName, object[] primaryKeys, Dictionary<string, string[]> columnNamesDictionary, CommonCommand conditionCommand, bool viewMode, IDbTransaction transaction)
 		{
@@ -283,7 +292,7 @@ namespace BriteLio.Data.Providers.Adapters
 			int count = viewMode ? dataTableAdapter.FillView(dataTable, columnNames, conditionCommand, 0, 0, transaction) : dataTableAdapter.Fill(dataTable, columnNames, conditionCommand, 0, 0, transaction);
 			foreach (DataRelation relation in CommandBuilder.Relations)
 			{
-				if (relation.ParentTable.TableName != tableName || relation.ChildTable.TableName == tableName)
+				if (relation.ParentTable.TableName != tableName || relation.ChildTable.TableName == tableName || relationPathTableNames.Contains(relation.ChildTable.TableName))
 					continue;
 				ConditionExpression childExpression = null;
 				foreach (DataRow parentRow in dataTable.Rows)
@@ -301,7 +310,15 @@ namespace BriteLio.Data.Providers.Adapters
 				if (childExpression != null)
 				{
 					string childName = relation.ChildTable.TableName;
-					count += FillByRelation(dataSet, childName, null, columnNamesDictionary, GetExpressionCommand(childName, childExpression), viewMode, transaction);
+					relationPathTableNames.Add(tableName);
+					try
+					{
+						count += FillByRelation(dataSet, childName, null, columnNamesDictionary, GetExpressionCommand(childName, childExpression), viewMode, transaction);
+					}
+					finally
+					{
+						relationPathTableNames.Remove(tableName);
+					}
 				}
 			}
 			return count;

@@ -334,11 +334,13 @@ namespace BriteLio.Data.Providers.Adapters
                 command.Transaction = transaction;
             }
             WriteLog(command);
+            int recordCount = 0;
             IDataReader dataReader = Database.ExecuteReaderCommand(command);
             try
             {
                 if (dataReader.Read())
                 {
+                    recordCount = 1;
                     Type type = dataObject.GetType();
 
                     if (UseDynamicProxy)
@@ -408,7 +410,7 @@ namespace BriteLio.Data.Providers.Adapters
                     dataReader.Close();
                 }
             }
-            return dataReader.RecordsAffected;
+            return recordCount;
         }
 
         private object ConvertDataValue(DbType dbType, Type propertyType, object value)
@@ -432,11 +434,13 @@ namespace BriteLio.Data.Providers.Adapters
                 command.Transaction = transaction;
             }
             WriteLog(command);
+            int recordCount = 0;
             IDataReader dataReader = Database.ExecuteReaderCommand(command);
             try
             {
                 if (dataReader.Read())
                 {
+                    recordCount = 1;
                     Type type = dataObject.GetType();
                     if (UseDynamicProxy)
                     {
@@ -502,7 +506,7 @@ namespace BriteLio.Data.Providers.Adapters
                     dataReader.Close();
                 }
             }
-            return dataReader.RecordsAffected;
+            return recordCount;
         }
 
         protected virtual int Fill(object dataObject, object[] primaryKeys, IDbTransaction transaction)
