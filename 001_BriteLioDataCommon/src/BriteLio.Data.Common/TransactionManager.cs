@@ -64,11 +64,7 @@ namespace BriteLio.Data.Common
 			}
 			catch
 			{
-				if (openedConnection && transactionIDs.Count == 0)
-				{
-					connection.Close();
-					openedConnection = false;
-				}
+				CloseConnectionWhenUnused();
 				throw;
 			}
 			string transactionID = Guid.NewGuid().ToString();
@@ -125,6 +121,11 @@ namespace BriteLio.Data.Common
 			transactions[transactionID].Dispose();
 			transactions.Remove(transactionID);
 			transactionIDs.Remove(transactionID);
+			CloseConnectionWhenUnused();
+		}
+
+		private void CloseConnectionWhenUnused()
+		{
 			if (openedConnection && transactionIDs.Count == 0)
 			{
 				connection.Close();
