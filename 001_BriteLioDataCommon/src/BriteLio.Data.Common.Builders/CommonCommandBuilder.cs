@@ -231,7 +231,7 @@ namespace BriteLio.Data.Common.Builders
 
 		public static DbType GetWellKnownDbType(string dataType)
 		{
-			return BriteLio.Common.Reflection.TypeManager.GetWellKnownDbType(dataType);
+			return TypeManager.GetWellKnownDbType(dataType);
 		}
 
 		public static DataTableDefinition GenerateDataTableDefinition(Type type, XmlElement xmlElement)
@@ -242,28 +242,27 @@ namespace BriteLio.Data.Common.Builders
 				string includeDefinitionName = xmlElement.Attributes["IncludeDefinition"].Value.Trim();
 				if (xmlElement.Attributes["IncludeType"] != null)
 				{
-					string includeDefinitionFullTypeName = xmlElement.Attributes["IncludeType"].Value.Trim();
-					string tmpFullTypeName = includeDefinitionFullTypeName;
+					string includeTypeName = xmlElement.Attributes["IncludeType"].Value.Trim();
 					Assembly includeTypeAssembly;
-					if (tmpFullTypeName.IndexOf(",") >= 0)
+					if (includeTypeName.IndexOf(",") >= 0)
 					{
-						string[] tmpNameStrings = tmpFullTypeName.Split(',');
-						includeTypeAssembly = Assembly.LoadFrom(tmpNameStrings[0]);
-						tmpFullTypeName = tmpNameStrings[1];
+						string[] includeTypeNameParts = includeTypeName.Split(',');
+						includeTypeAssembly = Assembly.LoadFrom(includeTypeNameParts[0]);
+						includeTypeName = includeTypeNameParts[1];
 					}
 					else
 					{
 						includeTypeAssembly = type.Assembly;
 					}
-					Type includeType = includeTypeAssembly.GetType(tmpFullTypeName);
-					XmlElement temXmlElement = DefinitionManager.Instance.LoadXmlDocument(includeType, includeDefinitionName);
-					DataTableDefinition includeDefinition = GenerateDataTableDefinition(includeType, temXmlElement);
+					Type includeType = includeTypeAssembly.GetType(includeTypeName);
+					XmlElement includeXmlElement = DefinitionManager.Instance.LoadXmlDocument(includeType, includeDefinitionName);
+					DataTableDefinition includeDefinition = GenerateDataTableDefinition(includeType, includeXmlElement);
 					dataTableDefinition.IncludeDefinition = includeDefinition;
 				}
 				else
 				{
-					XmlElement temXmlElement = DefinitionManager.Instance.LoadXmlDocument(type, includeDefinitionName);
-					DataTableDefinition includeDefinition = GenerateDataTableDefinition(type, temXmlElement);
+					XmlElement includeXmlElement = DefinitionManager.Instance.LoadXmlDocument(type, includeDefinitionName);
+					DataTableDefinition includeDefinition = GenerateDataTableDefinition(type, includeXmlElement);
 					dataTableDefinition.IncludeDefinition = includeDefinition;
 				}
 			}
@@ -343,28 +342,27 @@ namespace BriteLio.Data.Common.Builders
 				string includeDefinitionName = xmlElement.Attributes["IncludeDefinition"].Value.Trim();
 				if (xmlElement.Attributes["IncludeType"] != null)
 				{
-					string includeDefinitionFullTypeName = xmlElement.Attributes["IncludeType"].Value.Trim();
-					string tmpFullTypeName = includeDefinitionFullTypeName;
+					string includeTypeName = xmlElement.Attributes["IncludeType"].Value.Trim();
 					Assembly includeTypeAssembly;
-					if (tmpFullTypeName.IndexOf(",") >= 0)
+					if (includeTypeName.IndexOf(",") >= 0)
 					{
-						string[] tmpNameStrings = tmpFullTypeName.Split(',');
-						includeTypeAssembly = Assembly.LoadFrom(tmpNameStrings[0]);
-						tmpFullTypeName = tmpNameStrings[1];
+						string[] includeTypeNameParts = includeTypeName.Split(',');
+						includeTypeAssembly = Assembly.LoadFrom(includeTypeNameParts[0]);
+						includeTypeName = includeTypeNameParts[1];
 					}
 					else
 					{
 						includeTypeAssembly = type.Assembly;
 					}
-					Type includeType = includeTypeAssembly.GetType(tmpFullTypeName);
-					XmlElement temXmlElement = DefinitionManager.Instance.LoadXmlDocument(includeType, includeDefinitionName);
-					DataTableDefinition includeDefinition = GenerateDataTableDefinition(includeType, temXmlElement);
+					Type includeType = includeTypeAssembly.GetType(includeTypeName);
+					XmlElement includeXmlElement = DefinitionManager.Instance.LoadXmlDocument(includeType, includeDefinitionName);
+					DataTableDefinition includeDefinition = GenerateDataTableDefinition(includeType, includeXmlElement);
 					dataTableDefinition.IncludeDefinition = includeDefinition;
 				}
 				else
 				{
-					XmlElement temXmlElement = DefinitionManager.Instance.LoadXmlDocument(type, includeDefinitionName);
-					DataTableDefinition includeDefinition = GenerateDataTableDefinition(type, temXmlElement);
+					XmlElement includeXmlElement = DefinitionManager.Instance.LoadXmlDocument(type, includeDefinitionName);
+					DataTableDefinition includeDefinition = GenerateDataTableDefinition(type, includeXmlElement);
 					dataTableDefinition.IncludeDefinition = includeDefinition;
 				}
 			}
@@ -608,8 +606,7 @@ namespace BriteLio.Data.Common.Builders
 							bool autoIncrement = Boolean.Parse(childXmlElement.Attributes["AutoIncrement"].Value);
 							if (autoIncrement)
 							{
-								string dataColumnColumnName = childXmlElement.Attributes["ColumnName"].Value.Trim();
-								return dataColumnColumnName;
+								return childXmlElement.Attributes["ColumnName"].Value.Trim();
 							}
 						}
 					}
@@ -651,8 +648,7 @@ namespace BriteLio.Data.Common.Builders
 			}
 			else
 			{
-				DataColumnDefinition column = this.dataTableDefinition.Columns[columnName];
-				return column.AllowDBNull;
+				return this.dataTableDefinition.Columns[columnName].AllowDBNull;
 			}
 		}
 
@@ -833,32 +829,28 @@ namespace BriteLio.Data.Common.Builders
 		public CommonCommand GetSelectCommand(out DataTableMapping dataTableMapping)
 		{
 			CommonCommand commonCommand = new CommonCommand();
-			string selectCommandText = BuildSelectCommandText(out dataTableMapping);
-			commonCommand.CommandText = selectCommandText;
+			commonCommand.CommandText = BuildSelectCommandText(out dataTableMapping);
 			return commonCommand;
 		}
 
 		public CommonCommand GetSelectCommand(string[] columnNames, out DataTableMapping dataTableMapping)
 		{
 			CommonCommand commonCommand = new CommonCommand();
-			string selectCommandText = BuildSelectCommandText(columnNames, out dataTableMapping);
-			commonCommand.CommandText = selectCommandText;
+			commonCommand.CommandText = BuildSelectCommandText(columnNames, out dataTableMapping);
 			return commonCommand;
 		}
 
 		public CommonCommand GetSelectCommand(CommonCommand conditionCommand, out DataTableMapping dataTableMapping)
 		{
 			CommonCommand commonCommand = new CommonCommand();
-			string selectCommandText = BuildSelectCommandText(out dataTableMapping);
-			commonCommand.CommandText = selectCommandText;
+			commonCommand.CommandText = BuildSelectCommandText(out dataTableMapping);
 			return AppendMappingCommand(commonCommand, conditionCommand);
 		}
 
 		public CommonCommand GetSelectCommand(string[] columnNames, CommonCommand conditionCommand, out DataTableMapping dataTableMapping)
 		{
 			CommonCommand commonCommand = new CommonCommand();
-			string selectCommandText = BuildSelectCommandText(columnNames, out dataTableMapping);
-			commonCommand.CommandText = selectCommandText;
+			commonCommand.CommandText = BuildSelectCommandText(columnNames, out dataTableMapping);
 			return AppendMappingCommand(commonCommand, conditionCommand);
 		}
 
@@ -880,8 +872,7 @@ namespace BriteLio.Data.Common.Builders
 		public CommonCommand GetDeleteCommand(CommonCommand conditionCommand)
 		{
 			CommonCommand commonCommand = new CommonCommand();
-			string commandText = BuildDeleteCommandText();
-			commonCommand.CommandText = commandText;
+			commonCommand.CommandText = BuildDeleteCommandText();
 			return AppendMappingCommand(commonCommand, conditionCommand);
 		}
 
@@ -1333,16 +1324,14 @@ namespace BriteLio.Data.Common.Builders
 		public CommonCommand GetViewSelectCommand(CommonCommand conditionCommand, out DataTableMapping dataTableMapping)
 		{
 			CommonCommand commonCommand = new CommonCommand();
-			string selectCommandText = BuildViewSelectCommandText(out dataTableMapping);
-			commonCommand.CommandText = selectCommandText;
+			commonCommand.CommandText = BuildViewSelectCommandText(out dataTableMapping);
 			return AppendViewMappingCommand(commonCommand, conditionCommand);
 		}
 
 		public CommonCommand GetViewSelectCommand(string[] columnNames, CommonCommand conditionCommand, out DataTableMapping dataTableMapping)
 		{
 			CommonCommand commonCommand = new CommonCommand();
-			string selectCommandText = BuildViewSelectCommandText(columnNames, out dataTableMapping);
-			commonCommand.CommandText = selectCommandText;
+			commonCommand.CommandText = BuildViewSelectCommandText(columnNames, out dataTableMapping);
 			return AppendViewMappingCommand(commonCommand, conditionCommand);
 		}
 
@@ -1462,27 +1451,24 @@ namespace BriteLio.Data.Common.Builders
 			string includeDefinitionName = xmlElement.Attributes["IncludeDefinition"].Value.Trim();
 			if (xmlElement.Attributes["IncludeType"] != null)
 			{
-				string includeDefinitionFullTypeName = xmlElement.Attributes["IncludeType"].Value.Trim();
-				string tmpFullTypeName = includeDefinitionFullTypeName;
+				string includeTypeName = xmlElement.Attributes["IncludeType"].Value.Trim();
 				Assembly includeTypeAssembly;
-				if (tmpFullTypeName.IndexOf(",") >= 0)
+				if (includeTypeName.IndexOf(",") >= 0)
 				{
-					string[] tmpNameStrings = tmpFullTypeName.Split(',');
-					includeTypeAssembly = Assembly.LoadFrom(tmpNameStrings[0]);
-					tmpFullTypeName = tmpNameStrings[1];
+					string[] includeTypeNameParts = includeTypeName.Split(',');
+					includeTypeAssembly = Assembly.LoadFrom(includeTypeNameParts[0]);
+					includeTypeName = includeTypeNameParts[1];
 				}
 				else
 				{
 					includeTypeAssembly = type.Assembly;
 				}
-				Type includeType = includeTypeAssembly.GetType(tmpFullTypeName);
-				XmlElement temXmlElement = DefinitionManager.Instance.LoadXmlDocument(includeType, includeDefinitionName);
-				return temXmlElement;
+				Type includeType = includeTypeAssembly.GetType(includeTypeName);
+				return DefinitionManager.Instance.LoadXmlDocument(includeType, includeDefinitionName);
 			}
 			else
 			{
-				XmlElement temXmlElement = DefinitionManager.Instance.LoadXmlDocument(type, includeDefinitionName);
-				return temXmlElement;
+				return DefinitionManager.Instance.LoadXmlDocument(type, includeDefinitionName);
 			}
 		}
 
