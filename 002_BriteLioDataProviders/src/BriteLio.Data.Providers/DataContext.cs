@@ -236,7 +236,7 @@ namespace BriteLio.Data.Providers
             CommonCommand executeCommand = adapter.CommandBuilder.CommonCommandBuilder.GetMappingCommand(command);
             IDataReader reader = _database.ExecuteReaderCommand(executeCommand);
             List<string> valueNames = GetDataReaderValueNames(reader);
-            List<string> columns = GetColumnNamesInValue(allFieldNames, sourceNames, valueNames);
+            GetColumnNamesInValue(allFieldNames, sourceNames, valueNames);
 
             return adapter.GetEnumerator(reader, allFieldNames, propertyAccessor, converters, sourceNames, fieldTypes);
         }
@@ -255,7 +255,7 @@ namespace BriteLio.Data.Providers
             CommonCommand executeCommand = adapter.CommandBuilder.CommonCommandBuilder.GetMappingCommand(command);
             IDataReader reader = _database.ExecuteReaderCommand(executeCommand);
             List<string> valueNames = GetDataReaderValueNames(reader);
-            List<string> columns = GetColumnNamesInValue(allFieldNames, sourceNames, valueNames);
+            GetColumnNamesInValue(allFieldNames, sourceNames, valueNames);
 
             return adapter.GetEnumerator(reader, allFieldNames, propertyAccessor, converters, sourceNames, fieldTypes, startRecord, maxRecords);
         }
@@ -276,7 +276,7 @@ namespace BriteLio.Data.Providers
             CommonCommand executeCommand = adapter.CommandBuilder.CommonCommandBuilder.GetMappingCommand(command);
             IDataReader reader = _database.ExecuteReaderCommand(executeCommand);
             List<string> valueNames = GetDataReaderValueNames(reader);
-            List<string> columns = GetColumnNamesInValue(allFieldNames, sourceNames, valueNames);
+            GetColumnNamesInValue(allFieldNames, sourceNames, valueNames);
 
             adapter.FillDataObjectList(reader, resultList, allFieldNames, propertyAccessor, converters, sourceNames, fieldTypes);
             return resultList;
@@ -298,7 +298,7 @@ namespace BriteLio.Data.Providers
             CommonCommand executeCommand = adapter.CommandBuilder.CommonCommandBuilder.GetMappingCommand(command);
             IDataReader reader = _database.ExecuteReaderCommand(executeCommand);
             List<string> valueNames = GetDataReaderValueNames(reader);
-            List<string> columns = GetColumnNamesInValue(allFieldNames, sourceNames, valueNames);
+            GetColumnNamesInValue(allFieldNames, sourceNames, valueNames);
 
             adapter.FillDataObjectList(reader, resultList, allFieldNames, propertyAccessor, converters, sourceNames, fieldTypes, startRecord, maxRecords);
             return resultList;

@@ -125,11 +125,11 @@ namespace BriteLio.Data.Providers.Adapters
 		{
 			this.dataItemType = dataItemType;
 			connection = ConnectionFactory.CreateConnection();
-			DatabaseType dbt;
-			string dpn;
-			ConnectionFactory.GetConnectionSetting(out dbt, out dpn);
-			_databaseType = dbt;
-			_providerName = dpn;
+			DatabaseType databaseType;
+			string providerName;
+			ConnectionFactory.GetConnectionSetting(out databaseType, out providerName);
+			_databaseType = databaseType;
+			_providerName = providerName;
 			transactionManager = TransactionManagerFactory.CreateTransactionManager(connection);
 		}
 		
@@ -203,14 +203,14 @@ namespace BriteLio.Data.Providers.Adapters
 
 		public virtual CommandBuilder CreateCommandBuilder()
 		{
-			DatabaseType dbt = GetDatabaseType();
+			DatabaseType databaseType = GetDatabaseType();
 			if (definitionName != null)
 			{
-				return new CommandBuilder(connection, dbt, _providerName, dataItemType, definitionName);
+				return new CommandBuilder(connection, databaseType, _providerName, dataItemType, definitionName);
 			}
 			else
 			{
-				return new CommandBuilder(connection, dbt, _providerName, dataItemType);
+				return new CommandBuilder(connection, databaseType, _providerName, dataItemType);
 			}
 		}
 
@@ -218,8 +218,7 @@ namespace BriteLio.Data.Providers.Adapters
 		{
 			if (_databaseType == DatabaseType.Unknown && !ProviderManager.Instance.ProviderExists(_providerName))
 			{
-				DatabaseType dbt = ConnectionFactory.GetDatabaseType(connection);
-				return dbt;
+				return ConnectionFactory.GetDatabaseType(connection);
 			}
 			else
 			{
@@ -255,11 +254,9 @@ namespace BriteLio.Data.Providers.Adapters
 		{
 			if (dataItemType.IsSubclassOf(typeof(DataItem)))
 			{
-				Type t1 = typeof(List<>);
-				Type[] t2 = new Type[] { dataItemType };
-				Type gst = t1.MakeGenericType(t2);
-				IList list = Activator.CreateInstance(gst) as IList;
-				return list;
+				Type listType = typeof(List<>);
+				Type type = listType.MakeGenericType(dataItemType);
+				return Activator.CreateInstance(type) as IList;
 			}
 			else
 			{
@@ -341,7 +338,7 @@ namespace BriteLio.Data.Providers.Adapters
 			int i = 0;
 			while (i < command.Parameters.Count)
 			{
-				SetParameterValue(((IList)command.Parameters)[i], primaryKeys[i]);
+				SetParameterValue(command.Parameters[i], primaryKeys[i]);
 				i++;
 			}
 			if (transaction != null)
@@ -598,8 +595,8 @@ namespace BriteLio.Data.Providers.Adapters
 				command.Transaction = transaction;
 			}
 			WriteLog(command);
-			int rc = Convert.ToInt32(Database.ExecuteScalarCommand(command));
-			return rc > 0 ? true : false;
+			int count = Convert.ToInt32(Database.ExecuteScalarCommand(command));
+			return count > 0;
 		}
 		
 		protected virtual int Save(DataItem dataItem, IDbTransaction transaction)
@@ -892,8 +889,7 @@ namespace BriteLio.Data.Providers.Adapters
 		protected virtual string[] GetDataItemColumnNames()
 		{
 			DataItem dataItem = this.CreateDataItem();
-			string[] columnNames = dataItem.ColumnNames;
-			return columnNames;
+			return dataItem.ColumnNames;
 		}
 		
 		IEnumerable GetEnumerator(IDbCommand command, DataTableMapping dataTableMapping, string[] columnNames)

@@ -17,14 +17,14 @@ namespace BriteLio.Data.Providers.Adapters
     #region DataObjectAdapter
     public partial class DataObjectAdapter : DataAdapterBase, IDataObjectAdapter, ITransactionManager
     {
-        protected System.Type dataObjectType;
+        protected Type dataObjectType;
         protected string definitionName;
         protected CommandBuilder commandBuilder;
         protected DataTableMapping defaultDataTableMapping;
         protected CreateDataObjectDelegate createDataObjectMethod;
         protected CreateDataObjectListDelegate createDataObjectListMethod;
 
-        public System.Type DataObjectType
+        public Type DataObjectType
         {
             get
             {
@@ -72,7 +72,7 @@ namespace BriteLio.Data.Providers.Adapters
             set { _useDynamicProxy = value; }
         }
 
-        public DataObjectAdapter(System.Type dataObjectType)
+        public DataObjectAdapter(Type dataObjectType)
         {
             this.dataObjectType = dataObjectType;
             connection = ConnectionFactory.CreateConnection();
@@ -84,21 +84,21 @@ namespace BriteLio.Data.Providers.Adapters
             transactionManager = TransactionManagerFactory.CreateTransactionManager(connection);
         }
 
-        public DataObjectAdapter(System.Type dataObjectType, IDbConnection connection)
+        public DataObjectAdapter(Type dataObjectType, IDbConnection connection)
         {
             this.dataObjectType = dataObjectType;
             this.connection = connection;
             transactionManager = TransactionManagerFactory.CreateTransactionManager(this.connection);
         }
 
-        public DataObjectAdapter(System.Type dataObjectType, IDbConnection connection, DatabaseType databaseType, string providerName)
+        public DataObjectAdapter(Type dataObjectType, IDbConnection connection, DatabaseType databaseType, string providerName)
             : this(dataObjectType, connection)
         {
             _databaseType = databaseType;
             _providerName = providerName;
         }
 
-        public DataObjectAdapter(System.Type dataObjectType, TransactionManager transactionManager, ILogManager logManager)
+        public DataObjectAdapter(Type dataObjectType, TransactionManager transactionManager, ILogManager logManager)
         {
             this.dataObjectType = dataObjectType;
             this.transactionManager = transactionManager;
@@ -106,39 +106,39 @@ namespace BriteLio.Data.Providers.Adapters
             _logManager = logManager;
         }
 
-        public DataObjectAdapter(System.Type dataObjectType, TransactionManager transactionManager, DatabaseType databaseType, string providerName, ILogManager logManager)
+        public DataObjectAdapter(Type dataObjectType, TransactionManager transactionManager, DatabaseType databaseType, string providerName, ILogManager logManager)
             : this(dataObjectType, transactionManager, logManager)
         {
             _databaseType = databaseType;
             _providerName = providerName;
         }
 
-        public DataObjectAdapter(System.Type dataObjectType, string definitionName)
+        public DataObjectAdapter(Type dataObjectType, string definitionName)
             : this(dataObjectType)
         {
             this.definitionName = definitionName;
         }
 
-        public DataObjectAdapter(System.Type dataObjectType, string definitionName, IDbConnection connection)
+        public DataObjectAdapter(Type dataObjectType, string definitionName, IDbConnection connection)
             : this(dataObjectType, connection)
         {
             this.definitionName = definitionName;
         }
 
-        public DataObjectAdapter(System.Type dataObjectType, string definitionName, IDbConnection connection, DatabaseType databaseType, string providerName)
+        public DataObjectAdapter(Type dataObjectType, string definitionName, IDbConnection connection, DatabaseType databaseType, string providerName)
             : this(dataObjectType, definitionName, connection)
         {
             _databaseType = databaseType;
             _providerName = providerName;
         }
 
-        public DataObjectAdapter(System.Type dataObjectType, string definitionName, TransactionManager transactionManager, ILogManager logManager)
+        public DataObjectAdapter(Type dataObjectType, string definitionName, TransactionManager transactionManager, ILogManager logManager)
             : this(dataObjectType, transactionManager, logManager)
         {
             this.definitionName = definitionName;
         }
 
-        public DataObjectAdapter(System.Type dataObjectType, string definitionName, TransactionManager transactionManager, DatabaseType databaseType, string providerName, ILogManager logManager)
+        public DataObjectAdapter(Type dataObjectType, string definitionName, TransactionManager transactionManager, DatabaseType databaseType, string providerName, ILogManager logManager)
             : this(dataObjectType, definitionName, transactionManager, logManager)
         {
             _databaseType = databaseType;
@@ -157,10 +157,9 @@ namespace BriteLio.Data.Providers.Adapters
 
         public virtual DatabaseType GetDatabaseType()
         {
-            if ((_databaseType == default(DatabaseType)) && (!ProviderManager.Instance.ProviderExists(_providerName)))
+            if ((_databaseType == DatabaseType.Unknown) && (!ProviderManager.Instance.ProviderExists(_providerName)))
             {
-                DatabaseType databaseType = ConnectionFactory.GetDatabaseType(connection);
-                return databaseType;
+                return ConnectionFactory.GetDatabaseType(connection);
             }
 
             return _databaseType;

@@ -65,11 +65,11 @@ namespace BriteLio.Data.Providers.Adapters
 		{
 			this.dataTableType = dataTableType;
 			connection = ConnectionFactory.CreateConnection();
-			DatabaseType dbt;
-			string dpn;
-			ConnectionFactory.GetConnectionSetting(out dbt, out dpn);
-			_databaseType = dbt;
-			_providerName = dpn;
+			DatabaseType databaseType;
+			string providerName;
+			ConnectionFactory.GetConnectionSetting(out databaseType, out providerName);
+			_databaseType = databaseType;
+			_providerName = providerName;
 			transactionManager = TransactionManagerFactory.CreateTransactionManager(connection);
 		}
 

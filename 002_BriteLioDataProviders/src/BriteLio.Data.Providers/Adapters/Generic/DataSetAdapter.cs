@@ -11,8 +11,8 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 {
 	public class DataSetAdapter<T> where T : DataSet
 	{
-		protected BriteLio.Data.Providers.Adapters.DataSetAdapter adapter;
-		public BriteLio.Data.Providers.Adapters.DataSetAdapter Adapter
+		protected DataSetAdapter adapter;
+		public DataSetAdapter Adapter
 		{
 			get
 			{
@@ -47,33 +47,33 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 				return Adapter.CommandBuilder;
 			}
 		}
-		public DataSetAdapter(BriteLio.Data.Providers.Adapters.DataSetAdapter adapter)
+		public DataSetAdapter(DataSetAdapter adapter)
 		{
 			this.adapter = adapter;
 		}
 		public DataSetAdapter()
 		{
-			adapter = new BriteLio.Data.Providers.Adapters.DataSetAdapter(typeof(T));
+			adapter = new DataSetAdapter(typeof(T));
 		}
 		public DataSetAdapter(IDbConnection connection)
 		{
-			adapter = new BriteLio.Data.Providers.Adapters.DataSetAdapter(typeof(T), connection);
+			adapter = new DataSetAdapter(typeof(T), connection);
 		}
 		public DataSetAdapter(TransactionManager transactionManager, ILogManager logManager)
 		{
-			adapter = new BriteLio.Data.Providers.Adapters.DataSetAdapter(typeof(T), transactionManager, logManager);
+			adapter = new DataSetAdapter(typeof(T), transactionManager, logManager);
 		}
 		public DataSetAdapter(string definitionName)
 		{
-			adapter = new BriteLio.Data.Providers.Adapters.DataSetAdapter(typeof(T), definitionName);
+			adapter = new DataSetAdapter(typeof(T), definitionName);
 		}
 		public DataSetAdapter(string definitionName, IDbConnection connection)
 		{
-			adapter = new BriteLio.Data.Providers.Adapters.DataSetAdapter(typeof(T), definitionName, connection);
+			adapter = new DataSetAdapter(typeof(T), definitionName, connection);
 		}
 		public DataSetAdapter(string definitionName, TransactionManager transactionManager, ILogManager logManager)
 		{
-			adapter = new BriteLio.Data.Providers.Adapters.DataSetAdapter(typeof(T), definitionName, transactionManager, logManager);
+			adapter = new DataSetAdapter(typeof(T), definitionName, transactionManager, logManager);
 		}
 		public virtual string BeginTransaction()
 		{
@@ -113,7 +113,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData()
 		{
-			return (T)(object)adapter.GetData();
+			return (T)adapter.GetData();
 		}
 		public virtual int Fill(DataSet dataSet)
 		{
@@ -125,7 +125,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(string[] tableNames)
 		{
-			return (T)(object)adapter.GetData(tableNames);
+			return (T)adapter.GetData(tableNames);
 		}
 		public virtual int Fill(DataSet dataSet, string[] tableNames)
 		{
@@ -137,7 +137,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(Dictionary<string, string[]> columnNamesDictionary)
 		{
-			return (T)(object)adapter.GetData(columnNamesDictionary);
+			return (T)adapter.GetData(columnNamesDictionary);
 		}
 		public virtual int Fill(DataSet dataSet, Dictionary<string, string[]> columnNamesDictionary)
 		{
@@ -149,7 +149,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(string[] tableNames, Dictionary<string, string[]> columnNamesDictionary)
 		{
-			return (T)(object)adapter.GetData(tableNames, columnNamesDictionary);
+			return (T)adapter.GetData(tableNames, columnNamesDictionary);
 		}
 		public virtual int Fill(DataSet dataSet, string[] tableNames, Dictionary<string, string[]> columnNamesDictionary)
 		{
@@ -161,7 +161,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetDataByRelation(string tableName, object[] primaryKeys, Dictionary<string, string[]> columnNamesDictionary, bool viewMode)
 		{
-			return (T)(object)adapter.GetDataByRelation(tableName, primaryKeys, columnNamesDictionary, viewMode);
+			return (T)adapter.GetDataByRelation(tableName, primaryKeys, columnNamesDictionary, viewMode);
 		}
 		public virtual int FillByRelation(DataSet dataSet, string tableName, object[] primaryKeys, Dictionary<string, string[]> columnNamesDictionary, bool viewMode)
 		{
@@ -169,7 +169,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetDataByRelation(string tableName, Dictionary<string, string[]> columnNamesDictionary, CommonCommand conditionCommand, bool viewMode)
 		{
-			return (T)(object)adapter.GetDataByRelation(tableName, columnNamesDictionary, conditionCommand, viewMode);
+			return (T)adapter.GetDataByRelation(tableName, columnNamesDictionary, conditionCommand, viewMode);
 		}
 		public virtual int FillByRelation(DataSet dataSet, string tableName, Dictionary<string, string[]> columnNamesDictionary, CommonCommand conditionCommand, bool viewMode)
 		{
@@ -197,7 +197,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(string transactionID)
 		{
-			return (T)(object)adapter.GetData(transactionID);
+			return (T)adapter.GetData(transactionID);
 		}
 		public virtual int Fill(DataSet dataSet, string transactionID)
 		{
@@ -209,7 +209,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(string[] tableNames, string transactionID)
 		{
-			return (T)(object)adapter.GetData(tableNames, transactionID);
+			return (T)adapter.GetData(tableNames, transactionID);
 		}
 		public virtual int Fill(DataSet dataSet, string[] tableNames, string transactionID)
 		{
@@ -221,7 +221,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(Dictionary<string, string[]> columnNamesDictionary, string transactionID)
 		{
-			return (T)(object)adapter.GetData(columnNamesDictionary, transactionID);
+			return (T)adapter.GetData(columnNamesDictionary, transactionID);
 		}
 		public virtual int Fill(DataSet dataSet, Dictionary<string, string[]> columnNamesDictionary, string transactionID)
 		{
@@ -233,7 +233,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(string[] tableNames, Dictionary<string, string[]> columnNamesDictionary, string transactionID)
 		{
-			return (T)(object)adapter.GetData(tableNames, columnNamesDictionary, transactionID);
+			return (T)adapter.GetData(tableNames, columnNamesDictionary, transactionID);
 		}
 		public virtual int Fill(DataSet dataSet, string[] tableNames, Dictionary<string, string[]> columnNamesDictionary, string transactionID)
 		{
@@ -245,7 +245,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetDataByRelation(string tableName, object[] primaryKeys, Dictionary<string, string[]> columnNamesDictionary, bool viewMode, string transactionID)
 		{
-			return (T)(object)adapter.GetDataByRelation(tableName, primaryKeys, columnNamesDictionary, viewMode, transactionID);
+			return (T)adapter.GetDataByRelation(tableName, primaryKeys, columnNamesDictionary, viewMode, transactionID);
 		}
 		public virtual int FillByRelation(DataSet dataSet, string tableName, object[] primaryKeys, Dictionary<string, string[]> columnNamesDictionary, bool viewMode, string transactionID)
 		{
@@ -253,7 +253,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetDataByRelation(string tableName, Dictionary<string, string[]> columnNamesDictionary, CommonCommand conditionCommand, bool viewMode, string transactionID)
 		{
-			return (T)(object)adapter.GetDataByRelation(tableName, columnNamesDictionary, conditionCommand, viewMode, transactionID);
+			return (T)adapter.GetDataByRelation(tableName, columnNamesDictionary, conditionCommand, viewMode, transactionID);
 		}
 		public virtual int FillByRelation(DataSet dataSet, string tableName, Dictionary<string, string[]> columnNamesDictionary, CommonCommand conditionCommand, bool viewMode, string transactionID)
 		{
@@ -270,7 +270,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		// By Expression API
 		public virtual T GetData(TableExpression[] tableExpressions)
 		{
-			return (T)(object)adapter.GetData(tableExpressions);
+			return (T)adapter.GetData(tableExpressions);
 		}
 		public virtual int Fill(DataSet dataSet, TableExpression[] tableExpressions)
 		{
@@ -282,7 +282,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary)
 		{
-			return (T)(object)adapter.GetData(columnExpressionsDictionary);
+			return (T)adapter.GetData(columnExpressionsDictionary);
 		}
 		public virtual int Fill(DataSet dataSet, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary)
 		{
@@ -294,7 +294,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(TableExpression[] tableExpressions, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary)
 		{
-			return (T)(object)adapter.GetData(tableExpressions, columnExpressionsDictionary);
+			return (T)adapter.GetData(tableExpressions, columnExpressionsDictionary);
 		}
 		public virtual int Fill(DataSet dataSet, TableExpression[] tableExpressions, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary)
 		{
@@ -306,7 +306,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetDataByRelation(TableExpression tableExpression, object[] primaryKeys, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, bool viewMode)
 		{
-			return (T)(object)adapter.GetDataByRelation(tableExpression, primaryKeys, columnExpressionsDictionary, viewMode);
+			return (T)adapter.GetDataByRelation(tableExpression, primaryKeys, columnExpressionsDictionary, viewMode);
 		}
 		public virtual int FillByRelation(DataSet dataSet, TableExpression tableExpression, object[] primaryKeys, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, bool viewMode)
 		{
@@ -318,7 +318,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetDataByRelation(TableExpression tableExpression, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, ConditionExpression conditionExpression, bool viewMode)
 		{
-			return (T)(object)adapter.GetDataByRelation(tableExpression, columnExpressionsDictionary, conditionExpression, viewMode);
+			return (T)adapter.GetDataByRelation(tableExpression, columnExpressionsDictionary, conditionExpression, viewMode);
 		}
 		public virtual int FillByRelation(DataSet dataSet, TableExpression tableExpression, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, ConditionExpression conditionExpression, bool viewMode)
 		{
@@ -338,7 +338,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(TableExpression[] tableExpressions, string transactionID)
 		{
-			return (T)(object)adapter.GetData(tableExpressions, transactionID);
+			return (T)adapter.GetData(tableExpressions, transactionID);
 		}
 		public virtual int Fill(DataSet dataSet, TableExpression[] tableExpressions, string transactionID)
 		{
@@ -350,7 +350,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, string transactionID)
 		{
-			return (T)(object)adapter.GetData(columnExpressionsDictionary, transactionID);
+			return (T)adapter.GetData(columnExpressionsDictionary, transactionID);
 		}
 		public virtual int Fill(DataSet dataSet, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, string transactionID)
 		{
@@ -362,7 +362,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetData(TableExpression[] tableExpressions, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, string transactionID)
 		{
-			return (T)(object)adapter.GetData(tableExpressions, columnExpressionsDictionary, transactionID);
+			return (T)adapter.GetData(tableExpressions, columnExpressionsDictionary, transactionID);
 		}
 		public virtual int Fill(DataSet dataSet, TableExpression[] tableExpressions, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, string transactionID)
 		{
@@ -374,7 +374,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetDataByRelation(TableExpression tableExpression, object[] primaryKeys, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, bool viewMode, string transactionID)
 		{
-			return (T)(object)adapter.GetDataByRelation(tableExpression, primaryKeys, columnExpressionsDictionary, viewMode, transactionID);
+			return (T)adapter.GetDataByRelation(tableExpression, primaryKeys, columnExpressionsDictionary, viewMode, transactionID);
 		}
 		public virtual int FillByRelation(DataSet dataSet, TableExpression tableExpression, object[] primaryKeys, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, bool viewMode, string transactionID)
 		{
@@ -386,7 +386,7 @@ namespace BriteLio.Data.Providers.Adapters.Generic
 		}
 		public virtual T GetDataByRelation(TableExpression tableExpression, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, ConditionExpression conditionExpression, bool viewMode, string transactionID)
 		{
-			return (T)(object)adapter.GetDataByRelation(tableExpression, columnExpressionsDictionary, conditionExpression, viewMode, transactionID);
+			return (T)adapter.GetDataByRelation(tableExpression, columnExpressionsDictionary, conditionExpression, viewMode, transactionID);
 		}
 		public virtual int FillByRelation(DataSet dataSet, TableExpression tableExpression, Dictionary<TableExpression, ColumnExpression[]> columnExpressionsDictionary, ConditionExpression conditionExpression, bool viewMode, string transactionID)
 		{
